@@ -1,0 +1,5 @@
+namespace RenneVik.Client;
+
+public interface IClient
+{
+}

@@ -1,0 +1,5 @@
+namespace RenneVik;
+
+public interface IResponse
+{
+}

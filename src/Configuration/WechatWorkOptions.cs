@@ -55,5 +55,9 @@ namespace RenneVik.Wechat.Configuration
         [DisplayName("缓存前缀")]
         [Display(Name = "缓存前缀", Description = "用于区分不同租户")]
         public string CacheKeyPrefix { get; set; } = "WechatWork_AccessToken";
+
+        [DisplayName("接口地址")]
+        [Display(Name = "接口地址", Description = "企业微信服务端API的地址")]
+        public string BaseUrl { get; set; } = "https://qyapi.weixin.qq.com";
     }
 }

@@ -268,7 +268,7 @@ internal class Drive
 
     private static void Copy(JsonObject target, JsonObject source, params string[] keys)
     {
-        foreach (var key in keys) if (source[key] is { } value) target[key] = value.DeepClone();
+        foreach (var key in keys) if (source.TryGetPropertyValue(key, out var value)) target[key] = value?.DeepClone();
     }
 
     private bool IsFolder(string? id, string? spaceid) =>

@@ -209,7 +209,11 @@ internal class Drive
             if (Sibling(spaceid, fatherid, name) is { } clash && clash != item)
             {
                 if ((bool?)q["replace"] == true) Remove(clash);
-                else for (var n = 1; Sibling(spaceid, fatherid, name) != null; n++) name = $"{Path.GetFileNameWithoutExtension(item["file_name"]!.ToString())}({n}){Path.GetExtension(item["file_name"]!.ToString())}";
+                else
+                {
+                    var (stem, extension) = (Path.GetFileNameWithoutExtension(name), Path.GetExtension(name));
+                    for (var n = 1; Sibling(spaceid, fatherid, name) != null; n++) name = $"{stem}({n}){extension}";
+                }
             }
             item["file_name"] = name;
             item["fatherid"] = fatherid;

@@ -26,15 +26,15 @@ public static class StubServer
         JsonObject? Refuse(ConcurrentDictionary<string, DateTime> issued, string? token) =>
             token == null || !issued.TryGetValue(token, out var expiry) ? Drive.Error(40014, "invalid access_token")
             : expiry < DateTime.UtcNow ? Drive.Error(42001, "access_token expired") : null;
-        bool Matches(JsonObject body, params string[] pairs) => pairs.All(p => (string?)body[p.Split('=')[0]] == stub[p.Split('=')[1]]);
+        bool Matches(JsonObject body, params (string Field, string Setting)[] pairs) => pairs.All(p => (string?)body[p.Field] == stub[p.Setting]);
         JsonObject Credential() => Drive.Error(40001, "invalid credential");
 
         app.MapGet("/cgi-bin/gettoken", (string? corpid, string? corpsecret) =>
             corpid == stub["CorpId"] && corpsecret == stub["CorpSecret"] ? Issue(tokens, "access_token") : Credential());
         app.MapPost("/cgi-bin/service/get_suite_token", async (HttpRequest request) =>
-            Matches(await Body(request), "suite_id=SuiteId", "suite_secret=SuiteSecret", "suite_ticket=SuiteTicket") ? Issue(suiteTokens, "suite_access_token") : Credential());
+            Matches(await Body(request), ("suite_id", "SuiteId"), ("suite_secret", "SuiteSecret"), ("suite_ticket", "SuiteTicket")) ? Issue(suiteTokens, "suite_access_token") : Credential());
         app.MapPost("/cgi-bin/service/get_corp_token", async (HttpRequest request, string? suite_access_token) =>
-            Refuse(suiteTokens, suite_access_token) ?? (Matches(await Body(request), "auth_corpid=CorpId", "permanent_code=PermanentCode") ? Issue(tokens, "access_token") : Credential()));
+            Refuse(suiteTokens, suite_access_token) ?? (Matches(await Body(request), ("auth_corpid", "CorpId"), ("permanent_code", "PermanentCode")) ? Issue(tokens, "access_token") : Credential()));
         app.MapPost("/cgi-bin/agent/get_permissions", (string? access_token) => Refuse(tokens, access_token)
             ?? Drive.Ok(new() { ["app_permissions"] = new JsonArray(stub.GetSection("Permissions").Get<string[]>()!.Select(p => (JsonNode)p!).ToArray()) }));
         app.MapPost("/cgi-bin/agent/get_admin_list", (string? access_token) => Refuse(tokens, access_token)

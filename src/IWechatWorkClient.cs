@@ -1,8 +1,6 @@
 using Furion.DependencyInjection;
 using Newtonsoft.Json;
 
-using NetBase = Furion.DependencyInjection.ITransient;
-
 using RenneVik.Client;
 using RenneVik.Wechat.Auth.Request;
 using RenneVik.Wechat.Auth.Response;
@@ -15,7 +13,7 @@ namespace RenneVik.Wechat;
 /// <summary>
 /// 企业微信客户端
 /// </summary>
-public interface IWechatWorkClient : IClient, NetBase, IPrivateDependency
+public interface IWechatWorkClient : IClient, ITransient, IPrivateDependency
 {
     #region 第三方套件相关接口
 

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -11,34 +10,34 @@ public class AgentInfo
     /// <summary>
     /// 授权方应用id
     /// </summary>
-    [JsonName("agentid")]
+    [JsonPropertyName("agentid")]
     public virtual long AgentId { get; set; }
 
     /// <summary>
     /// 授权方应用名字
     /// </summary>
-    [JsonName("name")]
+    [JsonPropertyName("name")]
     [Newtonsoft.Json.JsonProperty("name")]
     public virtual string Name { get; set; }
 
     /// <summary>
     /// 授权方应用方形头像
     /// </summary>
-    [JsonName("square_logo_url")]
+    [JsonPropertyName("square_logo_url")]
     [Newtonsoft.Json.JsonProperty("square_logo_url")]
     public virtual string SquareLogoUrl { get; set; }
 
     /// <summary>
     /// 授权方应用圆形头像
     /// </summary>
-    [JsonName("round_logo_url")]
+    [JsonPropertyName("round_logo_url")]
     [Newtonsoft.Json.JsonProperty("round_logo_url")]
     public virtual string RoundLogoUrl { get; set; }
 
     /// <summary>
     /// 所属原应用AppId
     /// </summary>
-    [JsonName("appid")]
+    [JsonPropertyName("appid")]
     [Newtonsoft.Json.JsonProperty("appid")]
     public virtual long AppId { get; set; }
 
@@ -48,7 +47,7 @@ public class AgentInfo
     /// 1，成员授权：成员扫码进行快速授权
     /// 该值为null时，表示该第三方应用已被转移，授权状态由新的拥有者控制。
     /// </summary>
-    [JsonName("auth_mode")]
+    [JsonPropertyName("auth_mode")]
     [Newtonsoft.Json.JsonProperty("auth_mode", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
     [JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     public virtual AuthMode? AuthMode { get; set; }
@@ -56,7 +55,7 @@ public class AgentInfo
     /// <summary>
     /// 是否是自定义开发的私有化应用（如企业自建应用）
     /// </summary>
-    [JsonName("is_customized_app")]
+    [JsonPropertyName("is_customized_app")]
     [Newtonsoft.Json.JsonProperty("is_customized_app", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
     [JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     public virtual bool? IsCustomizedApp { get; set; }
@@ -66,7 +65,7 @@ public class AgentInfo
     /// 应用对用户、部门的可见范围
     /// 该值仅在授权管理员确权前返回
     /// </summary>
-    [JsonName("privilege")]
+    [JsonPropertyName("privilege")]
     [Newtonsoft.Json.JsonProperty("privilege", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
     [JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     public virtual Privilege Privilege { get; set; }
@@ -75,7 +74,7 @@ public class AgentInfo
     /// 应用的共享来源
     /// shared_from字段只在第三方应用被共享的时候返回，如果没有这个字段表示应用完整的被授权企业安装
     /// </summary>
-    [JsonName("shared_from")]
+    [JsonPropertyName("shared_from")]
     [Newtonsoft.Json.JsonProperty("shared_from", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
     public virtual SharedFrom SharedFrom { get; set; }
 }

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -12,7 +11,7 @@ public class AuthInfo
     /// 授权的应用信息，注意是一个数组
     /// 但仅旧的第三方多应用套件授权时，可能存在多个agent。
     /// </summary>
-    [JsonName("agent")]
+    [JsonPropertyName("agent")]
     [Newtonsoft.Json.JsonProperty("agent")]
     public virtual IEnumerable<AgentInfo> Agent { get; set; }
 

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -11,7 +10,7 @@ public class CorpExName
     /// <summary>
     /// 企业名称及曾用名
     /// </summary>
-    [JsonName("name_list")]
+    [JsonPropertyName("name_list")]
     [Newtonsoft.Json.JsonProperty("name_list")]
     public virtual IEnumerable<string> NameList { get; set; }
 

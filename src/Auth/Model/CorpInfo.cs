@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -13,28 +12,28 @@ public class CorpInfo : SimpleCorpInfo
     /// 认证号：verified,
     /// 注册号：unverified
     /// </summary>
-    [JsonName("corp_type")]
+    [JsonPropertyName("corp_type")]
     [Newtonsoft.Json.JsonProperty("corp_type")]
     public virtual string CorpType { get; set; }
 
     /// <summary>
     /// 授权企业方形头像
     /// </summary>
-    [JsonName("corp_square_logo_url")]
+    [JsonPropertyName("corp_square_logo_url")]
     [Newtonsoft.Json.JsonProperty("corp_square_logo_url")]
     public virtual string CorpSquareLogoUrl { get; set; }
 
     /// <summary>
     /// 授权企业用户规模
     /// </summary>
-    [JsonName("corp_user_max")]
+    [JsonPropertyName("corp_user_max")]
     [Newtonsoft.Json.JsonProperty("corp_user_max")]
     public virtual int CorpUserMax { get; set; }
 
     /// <summary>
     /// 授权企业的主体名称(仅认证过的企业)
     /// </summary>
-    [JsonName("corp_full_name")]
+    [JsonPropertyName("corp_full_name")]
     [Newtonsoft.Json.JsonProperty("corp_full_name")]
     public virtual string CorpFullName { get; set; }
 
@@ -45,7 +44,7 @@ public class CorpInfo : SimpleCorpInfo
     /// 3：其他组织
     /// 4：团队号
     /// </summary>
-    [JsonName("subject_type")]
+    [JsonPropertyName("subject_type")]
     [Newtonsoft.Json.JsonProperty("subject_type")]
     public virtual SubjectType SubjectType { get; set; }
 
@@ -53,7 +52,7 @@ public class CorpInfo : SimpleCorpInfo
     /// 认证到期时间(UTC 时间戳)
     /// 仅认证用户有该字段返回值
     /// </summary>
-    [JsonName("verified_end_time")]
+    [JsonPropertyName("verified_end_time")]
     [Newtonsoft.Json.JsonProperty("verified_end_time")]
     public virtual long VerifiedEndTime { get; set; }
 
@@ -64,7 +63,7 @@ public class CorpInfo : SimpleCorpInfo
     /// large，大型
     /// xlarge, 超大型
     /// </summary>
-    [JsonName("corp_scale")]
+    [JsonPropertyName("corp_scale")]
     [Newtonsoft.Json.JsonProperty("corp_scale", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
     [JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     public virtual string CorpScale { get; set; }
@@ -73,7 +72,7 @@ public class CorpInfo : SimpleCorpInfo
     /// 授权企业行业
     /// 返回code值，具体可参考[行业类型参考](https://developer.work.weixin.qq.com/document/path/90665)
     /// </summary>
-    [JsonName("corp_industry")]
+    [JsonPropertyName("corp_industry")]
     [Newtonsoft.Json.JsonProperty("corp_industry", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
     [JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     public virtual string CorpIndustry { get; set; }
@@ -82,7 +81,7 @@ public class CorpInfo : SimpleCorpInfo
     /// 授权企业子行业
     /// 返回code值，具体可参考[行业类型参考](https://developer.work.weixin.qq.com/document/path/90665)
     /// </summary>
-    [JsonName("corp_sub_industry")]
+    [JsonPropertyName("corp_sub_industry")]
     [Newtonsoft.Json.JsonProperty("corp_sub_industry", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
     [JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     public virtual string CorpSubIndustry { get; set; }
@@ -92,7 +91,7 @@ public class CorpInfo : SimpleCorpInfo
     /// 仅认证企业（字段 "verified"）才返回该字段对象。
     /// 企业没有简称时不返回该参数
     /// </summary>
-    [JsonName("corp_ex_name")]
+    [JsonPropertyName("corp_ex_name")]
     [Newtonsoft.Json.JsonProperty("corp_ex_name", NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
     [JsonIgnore(Condition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     public virtual CorpExName CorpExName { get; set; }

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -11,14 +10,14 @@ public class RegisterCodeInfo
     /// <summary>
     /// 注册码，30分钟内有效
     /// </summary>
-    [JsonName("register_code")]
+    [JsonPropertyName("register_code")]
     [Newtonsoft.Json.JsonProperty("register_code")]
     public virtual string RegisterCode { get; set; }
 
     /// <summary>
     /// 模板ID
     /// </summary>
-    [JsonName("template_id")]
+    [JsonPropertyName("template_id")]
     [Newtonsoft.Json.JsonProperty("template_id")]
     public virtual string TemplateId { get; set; }
 
@@ -26,7 +25,7 @@ public class RegisterCodeInfo
     /// 服务商自定义的注册状态参数，对应管理员审批后回调通知的授权码中的state参数
     /// 长度不可超过1024B
     /// </summary>
-    [JsonName("state")]
+    [JsonPropertyName("state")]
     [Newtonsoft.Json.JsonProperty("state")]
     public virtual string State { get; set; }
 }

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -11,7 +10,7 @@ public class SessionInfo
     /// <summary>
     /// 授权安装的应用 AppId
     /// </summary>
-    [JsonName("appid")]
+    [JsonPropertyName("appid")]
     [Newtonsoft.Json.JsonProperty("appid")]
     public IEnumerable<long> AppId { get; set; }
 
@@ -19,7 +18,7 @@ public class SessionInfo
     /// 授权类型
     /// 0 正式授权， 1 测试授权
     /// </summary>
-    [JsonName("auth_type")]
+    [JsonPropertyName("auth_type")]
     [Newtonsoft.Json.JsonProperty("auth_type")]
     public SessionAuthType AuthType { get; set; }
 }

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -11,7 +10,7 @@ public class SharedFrom
     /// <summary>
     /// 提供共享应用的服务商企业corpid
     /// </summary>
-    [JsonName("corpid")]
+    [JsonPropertyName("corpid")]
     [Newtonsoft.Json.JsonProperty("corpid")]
     public virtual string CorpId { get; set; }
 
@@ -20,7 +19,7 @@ public class SharedFrom
     /// 0 企业互联
     /// 1 供应链上下游
     /// </summary>
-    [JsonName("share_type")]
+    [JsonPropertyName("share_type")]
     [Newtonsoft.Json.JsonProperty("share_type")]
     public virtual ShareType ShareType { get; set; }
 }

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -11,14 +10,14 @@ public class SimpleCorpInfo
     /// <summary>
     /// 授权方corpid
     /// </summary>
-    [JsonName("corpid")]
+    [JsonPropertyName("corpid")]
     [Newtonsoft.Json.JsonProperty("corpid")]
     public virtual string CorpId { get; set; }
 
     /// <summary>
     /// 授权企业在微信的全称
     /// </summary>
-    [JsonName("corp_name")]
+    [JsonPropertyName("corp_name")]
     [Newtonsoft.Json.JsonProperty("corp_name")]
     public virtual string CorpName { get; set; }
 

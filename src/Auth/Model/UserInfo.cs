@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 namespace RenneVik.Wechat.Auth.Model;
 
@@ -11,21 +10,21 @@ public class UserInfo
     /// <summary>
     /// 授权管理员的userid
     /// </summary>
-    [JsonName("userid")]
+    [JsonPropertyName("userid")]
     [Newtonsoft.Json.JsonProperty("userid")]
     public virtual string UserId { get; set; }
 
     /// <summary>
     /// 授权管理员的open_userid
     /// </summary>
-    [JsonName("open_userid")]
+    [JsonPropertyName("open_userid")]
     [Newtonsoft.Json.JsonProperty("open_userid")]
     public virtual string OpenUserId { get; set; }
 
     /// <summary>
     /// 授权管理员的姓名
     /// </summary>
-    [JsonName("name")]
+    [JsonPropertyName("name")]
     [Newtonsoft.Json.JsonProperty("name")]
     public virtual string Name { get; set; }
 
@@ -33,7 +32,7 @@ public class UserInfo
     /// 授权管理员头像图片的URL地址，可用于显示头像
     /// 当管理员没有头像时，该参数为空
     /// </summary>
-    [JsonName("avatar")]
+    [JsonPropertyName("avatar")]
     [Newtonsoft.Json.JsonProperty("avatar")]
     public virtual string Avatar { get; set; }
 }

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using JsonNameAttribute = System.Text.Json.Serialization.JsonPropertyNameAttribute;
 
 using RenneVik.Wechat.Auth.Model;
 
@@ -7,11 +6,11 @@ namespace RenneVik.Wechat.Auth.Request;
 
 public class SetSessionInfoRequest
 {
-    [JsonName("pre_auth_code")]
+    [JsonPropertyName("pre_auth_code")]
     [Newtonsoft.Json.JsonProperty("pre_auth_code")]
     public string PreAuthCode { get; set; }
 
-    [JsonName("session_info")]
+    [JsonPropertyName("session_info")]
     [Newtonsoft.Json.JsonProperty("session_info")]
     public SessionInfo SessionInfo { get; set; }
 }

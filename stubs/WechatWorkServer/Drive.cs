@@ -96,7 +96,7 @@ internal class Drive
     {
         string? spaceid = Str(q, "spaceid"), fatherid = Str(q, "fatherid");
         if (!spaces.ContainsKey(spaceid ?? "")) return Error(640001, "space not found");
-        if (fatherid != spaceid && !IsFolder(fatherid, spaceid)) return Error(640021, "invalid fatherid");
+        if (!IsFather(fatherid, spaceid)) return Error(640021, "invalid fatherid");
         switch (name)
         {
             case "file_list": return List(q, spaceid!, fatherid!);
@@ -204,7 +204,7 @@ internal class Drive
         foreach (var item in Ids(q).Select(id => Item(files[id])))
         {
             var spaceid = Str(item, "spaceid");
-            if (fatherid != spaceid && !IsFolder(fatherid, spaceid)) return Error(640021, "invalid fatherid");
+            if (!IsFather(fatherid, spaceid)) return Error(640021, "invalid fatherid");
             var name = Str(item, "file_name") ?? "";
             if (Sibling(spaceid, fatherid, name) is { } clash && clash != item)
             {
@@ -275,7 +275,7 @@ internal class Drive
         foreach (var key in keys) if (source.TryGetPropertyValue(key, out var value)) target[key] = value?.DeepClone();
     }
 
-    private bool IsFolder(string? id, string? spaceid) =>
+    private bool IsFather(string? id, string? spaceid) => id == spaceid ||
         id != null && files.TryGetValue(id, out var file) && Str(Item(file), "spaceid") == spaceid && (int)Item(file)["file_type"]! == 1;
 
     private JsonObject? Sibling(string? spaceid, string? fatherid, string name) =>
